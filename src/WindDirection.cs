@@ -1,0 +1,8 @@
+/// <summary>
+/// Right is zero and therefore the default value of an unset field.
+/// </summary>
+public enum WindDirection
+{
+	Right,
+	Left
+}
