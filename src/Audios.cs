@@ -320,27 +320,34 @@ public class Audios : MonoBehaviour {
 		switch(soundType) {
 		case AUDIO_NAME.Music_Menu:
 			objectMusicMenu.audio.Stop();
+			isMusicMenuPlaying = false;
 			break;
 		case AUDIO_NAME.Music_SceneEntrance:
 			objectMusicSceneEntrance.audio.Stop();
+			isMusicSceneEntrancePlaying = false;
 			break;
 		case AUDIO_NAME.ButtonPress:
 			objectButtonPress.audio.Stop();
 			break;
 		case AUDIO_NAME.Environment:
 			objectEnvironment.audio.Stop();
+			isEnvironmentPlaying = false;
 			break;
 		case AUDIO_NAME.FlickBall:
 			objectFlickBall.audio.Stop();
+			isFlickBallPlaying = false;
 			break;
 		case AUDIO_NAME.Target:
 			objectTarget.audio.Stop();
+			isTargetPlaying = false;
 			break;
 		case AUDIO_NAME.ScoreLevel:
 			objectScoreLevel.audio.Stop();
+			isScoreLevelPlaying = false;
 			break;
 		case AUDIO_NAME.CountDown:
 			objectCountDown.audio.Stop();
+			isCountDownPlaying = false;
 			break;
 		case AUDIO_NAME.NumGrow:
 			objectNumGrow.audio.Stop();
@@ -353,21 +360,28 @@ public class Audios : MonoBehaviour {
 	/// </summary>
 	public void stopAllSounds() {
 		objectMusicMenu.audio.Stop();
+		isMusicMenuPlaying = false;
 		objectMusicSceneEntrance.audio.Stop();
+		isMusicSceneEntrancePlaying = false;
 		objectEnvironment.audio.Stop();
+		isEnvironmentPlaying = false;
 		objectFlickBall.audio.Stop();
+		isFlickBallPlaying = false;
 		objectTarget.audio.Stop();
+		isTargetPlaying = false;
 		objectScoreLevel.audio.Stop();
+		isScoreLevelPlaying = false;
 		objectCountDown.audio.Stop();
+		isCountDownPlaying = false;
 	}
 	
 	/// <summary>
 	/// Records which music sources were playing before pausing them, so turnOnMusic restarts only
-	/// those.
+	/// those. Called again while the switch is off, it keeps the earlier record.
 	/// </summary>
 	public void turnOffMusic() {
-		isMusicMenuPlaying = objectMusicMenu.audio.isPlaying;
-		isMusicSceneEntrancePlaying = objectMusicSceneEntrance.audio.isPlaying;
+		isMusicMenuPlaying = objectMusicMenu.audio.isPlaying || (!isOnMusic && isMusicMenuPlaying);
+		isMusicSceneEntrancePlaying = objectMusicSceneEntrance.audio.isPlaying || (!isOnMusic && isMusicSceneEntrancePlaying);
 		
 		if(isMusicMenuPlaying)
 			objectMusicMenu.audio.Pause();
@@ -394,14 +408,15 @@ public class Audios : MonoBehaviour {
 	
 	/// <summary>
 	/// Covers environment, flick, score, target and countdown only; button press, NumGrow,
-	/// HitsGround and Hole keep playing.
+	/// HitsGround and Hole keep playing. Called again while the switch is off, it keeps the earlier
+	/// record.
 	/// </summary>
 	public void turnOffEffect() {
-		isEnvironmentPlaying = objectEnvironment.audio.isPlaying;
-		isFlickBallPlaying = objectFlickBall.audio.isPlaying;
-		isScoreLevelPlaying = objectScoreLevel.audio.isPlaying;
-		isTargetPlaying = objectTarget.audio.isPlaying;
-		isCountDownPlaying = objectCountDown.audio.isPlaying;
+		isEnvironmentPlaying = objectEnvironment.audio.isPlaying || (!isOnEffect && isEnvironmentPlaying);
+		isFlickBallPlaying = objectFlickBall.audio.isPlaying || (!isOnEffect && isFlickBallPlaying);
+		isScoreLevelPlaying = objectScoreLevel.audio.isPlaying || (!isOnEffect && isScoreLevelPlaying);
+		isTargetPlaying = objectTarget.audio.isPlaying || (!isOnEffect && isTargetPlaying);
+		isCountDownPlaying = objectCountDown.audio.isPlaying || (!isOnEffect && isCountDownPlaying);
 		
 		if(isEnvironmentPlaying)
 			objectEnvironment.audio.Pause();
@@ -445,16 +460,17 @@ public class Audios : MonoBehaviour {
 	
 	/// <summary>
 	/// Shares the recorded is...Playing flags with turnOffMusic and turnOffEffect, so whichever
-	/// snapshot ran last decides what resumeSounds or turnOnMusic/turnOnEffect restart.
+	/// snapshot ran last decides what resumeSounds or turnOnMusic/turnOnEffect restart; a group
+	/// whose switch is off keeps its record.
 	/// </summary>
 	public void pauseSounds() {
-		isMusicMenuPlaying = objectMusicMenu.audio.isPlaying;
-		isMusicSceneEntrancePlaying = objectMusicSceneEntrance.audio.isPlaying;
-		isEnvironmentPlaying = objectEnvironment.audio.isPlaying;
-		isFlickBallPlaying = objectFlickBall.audio.isPlaying;
-		isScoreLevelPlaying = objectScoreLevel.audio.isPlaying;
-		isTargetPlaying = objectTarget.audio.isPlaying;
-		isCountDownPlaying = objectCountDown.audio.isPlaying;
+		isMusicMenuPlaying = objectMusicMenu.audio.isPlaying || (!isOnMusic && isMusicMenuPlaying);
+		isMusicSceneEntrancePlaying = objectMusicSceneEntrance.audio.isPlaying || (!isOnMusic && isMusicSceneEntrancePlaying);
+		isEnvironmentPlaying = objectEnvironment.audio.isPlaying || (!isOnEffect && isEnvironmentPlaying);
+		isFlickBallPlaying = objectFlickBall.audio.isPlaying || (!isOnEffect && isFlickBallPlaying);
+		isScoreLevelPlaying = objectScoreLevel.audio.isPlaying || (!isOnEffect && isScoreLevelPlaying);
+		isTargetPlaying = objectTarget.audio.isPlaying || (!isOnEffect && isTargetPlaying);
+		isCountDownPlaying = objectCountDown.audio.isPlaying || (!isOnEffect && isCountDownPlaying);
 		
 		if(isMusicMenuPlaying)
 			objectMusicMenu.audio.Pause();
@@ -479,28 +495,28 @@ public class Audios : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Does not consult isOnMusic or isOnEffect; it plays whatever the last snapshot recorded.
+	/// Plays whatever the last snapshot recorded, except a group whose switch is off.
 	/// </summary>
 	public void resumeSounds() {
-		if(isMusicMenuPlaying)
+		if(isOnMusic && isMusicMenuPlaying)
 			objectMusicMenu.audio.Play();
 		
-		if(isMusicSceneEntrancePlaying)
+		if(isOnMusic && isMusicSceneEntrancePlaying)
 			objectMusicSceneEntrance.audio.Play();
 		
-		if(isEnvironmentPlaying)
+		if(isOnEffect && isEnvironmentPlaying)
 			objectEnvironment.audio.Play();
 		
-		if(isFlickBallPlaying)
+		if(isOnEffect && isFlickBallPlaying)
 			objectFlickBall.audio.Play();
 		
-		if(isScoreLevelPlaying)
+		if(isOnEffect && isScoreLevelPlaying)
 			objectScoreLevel.audio.Play();
 		
-		if(isTargetPlaying)
+		if(isOnEffect && isTargetPlaying)
 			objectTarget.audio.Play();
 		
-		if(isCountDownPlaying)
+		if(isOnEffect && isCountDownPlaying)
 			objectCountDown.audio.Play();
 	}
 

@@ -52,6 +52,28 @@ public class AudiosTests {
 		Assert.False(audios.objectMusicSceneEntrance.audio.isPlaying);
 		audios.turnOnMusic();
 		Assert.True(audios.objectMusicSceneEntrance.audio.isPlaying);
+		
+		// Other music played while the switch is off keeps the paused music's record; stopped
+		// music loses it.
+		audios.turnOffMusic();
+		audios.playSound(AUDIO_NAME.Music_Menu);
+		audios.turnOnMusic();
+		Assert.True(audios.objectMusicSceneEntrance.audio.isPlaying && audios.objectMusicMenu.audio.isPlaying);
+		audios.turnOffMusic();
+		audios.stopSound(AUDIO_NAME.Music_Menu);
+		audios.playSound(AUDIO_NAME.Music_SceneEntrance);
+		audios.turnOnMusic();
+		Assert.False(audios.objectMusicMenu.audio.isPlaying);
+	}
+	
+	[Fact]
+	public void effectSwitchResumesEffectsPausedBeforeANewSound() {
+		audios.playSound(AUDIO_NAME.Environment);
+		audios.turnOffEffect();
+		audios.playSound(AUDIO_NAME.Target);
+		Assert.False(audios.objectTarget.audio.isPlaying);
+		audios.turnOnEffect();
+		Assert.True(audios.objectEnvironment.audio.isPlaying && audios.objectTarget.audio.isPlaying);
 	}
 	
 	[Fact]
@@ -66,6 +88,14 @@ public class AudiosTests {
 		Assert.True(audios.objectMusicSceneEntrance.audio.isPlaying);
 		Assert.True(audios.objectCountDown.audio.isPlaying);
 		Assert.False(audios.objectTarget.audio.isPlaying);
+		
+		// A pause while the music switch is off leaves the music paused, and the switch restarts it.
+		audios.turnOffMusic();
+		audios.pauseSounds();
+		audios.resumeSounds();
+		Assert.False(audios.objectMusicSceneEntrance.audio.isPlaying);
+		audios.turnOnMusic();
+		Assert.True(audios.objectMusicSceneEntrance.audio.isPlaying);
 	}
 	
 	[Fact]
