@@ -68,7 +68,7 @@ public class GameLevel {
 	/// </summary>
 	public static int getSceneIndex(int curIndex){
 		
-			return (curIndex + 5) % PLAY_SCENE_NUMBER;
+			return (curIndex + PLAY_SCENE_NUMBER) % PLAY_SCENE_NUMBER;
 	}
 	
 	/// <summary>
