@@ -30,19 +30,19 @@ public class SceneData {
 		int index = -1;
 		switch (name) {
 				case LEVLEL_TYFQ_STR:
-						index = 4;
+						index = GameLevel.GAME_LEVEL_SCENE_1;
 						break;
 				case LEVLEL_GKSM_STR:
-						index = 6;
+						index = GameLevel.GAME_LEVEL_SCENE_3;
 						break;
 				case LEVLEL_RDFQ_STR:
-						index = 7;
+						index = GameLevel.GAME_LEVEL_SCENE_4;
 						break;
 				case LEVLEL_BFZY_STR:
-						index = 5;
+						index = GameLevel.GAME_LEVEL_SCENE_2;
 						break;
 				case LEVLEL_MOUNTAIN_STR:
-						index = 8;
+						index = GameLevel.GAME_LEVEL_SCENE_5;
 						break;
 				default:
 						break;
@@ -56,19 +56,19 @@ public class SceneData {
 	public static String getLevelNameByIndex(int index){
 		String name = null ;
 		switch (index) {
-		case 4:
+		case GameLevel.GAME_LEVEL_SCENE_1:
 			name = LEVLEL_TYFQ_STR;
 			break;
-		case 6:
+		case GameLevel.GAME_LEVEL_SCENE_3:
 			name = LEVLEL_GKSM_STR;
 			break;
-		case 7:
+		case GameLevel.GAME_LEVEL_SCENE_4:
 			name = LEVLEL_RDFQ_STR;
 			break;
-		case 5:
+		case GameLevel.GAME_LEVEL_SCENE_2:
 			name = LEVLEL_BFZY_STR;
 			break;
-		case 8:
+		case GameLevel.GAME_LEVEL_SCENE_5:
 			name = LEVLEL_MOUNTAIN_STR;
 			break;
 		default:
