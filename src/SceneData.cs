@@ -85,18 +85,18 @@ public class SceneData {
 		if (isInit) {
 			return;
 		}
-		UnlockScoreInScene [0] = 40000;
-		UnlockScoreInScene [1] = 120000;
-		UnlockScoreInScene [2] =180000;
-		UnlockScoreInScene [3] =180000;
-		UnlockScoreInScene [4] =180000;
-		UnlockScoreInScene [5] =180000;
-		UnlockScoreInTime[0] =32000;
-		UnlockScoreInTime[1] = 40000;
-		UnlockScoreInTime[2] = 45000;
-		UnlockScoreInTime[3] = 45000;
-		UnlockScoreInTime[4] = 45000;
-		UnlockScoreInTime[5] = 45000;
+		UnlockScoreInScene [0] = GameLevel.UNLOCK_CAREER_SCENE_0;
+		UnlockScoreInScene [1] = GameLevel.UNLOCK_CAREER_SCENE_1;
+		UnlockScoreInScene [2] = GameLevel.UNLOCK_CAREER_SCENE_2;
+		UnlockScoreInScene [3] = GameLevel.UNLOCK_CAREER_SCENE_3;
+		UnlockScoreInScene [4] = GameLevel.UNLOCK_CAREER_SCENE_4;
+		UnlockScoreInScene [5] = GameLevel.UNLOCK_CAREER_SCENE_5;
+		UnlockScoreInTime[0] = GameLevel.UNLCOK_TIME_SCENE_0;
+		UnlockScoreInTime[1] = GameLevel.UNLCOK_TIME_SCENE_1;
+		UnlockScoreInTime[2] = GameLevel.UNLCOK_TIME_SCENE_2;
+		UnlockScoreInTime[3] = GameLevel.UNLCOK_TIME_SCENE_3;
+		UnlockScoreInTime[4] = GameLevel.UNLCOK_TIME_SCENE_4;
+		UnlockScoreInTime[5] = GameLevel.UNLCOK_TIME_SCENE_5;
 		// Each Field.set takes start, target, ground surface name, wind strength and wind side.
 		// Wind strength grows from 0 here to 1.5 on the last mountain spot.
 		Level an = new Level ();
