@@ -31,61 +31,61 @@ public class AchievementsSystem{
 	}
 	
 	public static void onShotDistance(float distance){
-		if(!GameData.achivements[0] && distance > 200.0f){
-			GameData.achivements[0] = true;
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.LongShot] && distance > 200.0f){
+			GameData.achivements[(int)ACHIVMENT_TYPE.LongShot] = true;
 		}
 	}
 	
 	public static void onScore(int score){
-		if(!GameData.achivements[1] && score > 0){
-			GameData.achivements[1] = true;
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.FirstPotOfGold] && score > 0){
+			GameData.achivements[(int)ACHIVMENT_TYPE.FirstPotOfGold] = true;
 		}
 		
-		if(!GameData.achivements[2] && score >= 45000){
-			GameData.achivements[2] = true;
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.TopScorer] && score >= 45000){
+			GameData.achivements[(int)ACHIVMENT_TYPE.TopScorer] = true;
 		}
 		
 		// Counts consecutive positive scores; any score of 0 or less restarts the run. Unlocks on
 		// the 10th in a row.
-		if(!GameData.achivements[4]){
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.LongerBetter]){
 			if(score > 0){
 				LongerBetterCount++;
 			}else{
 				LongerBetterCount = 0;
 			}
 			if(LongerBetterCount == 10){
-				GameData.achivements[4] = true;
+				GameData.achivements[(int)ACHIVMENT_TYPE.LongerBetter] = true;
 			}
 		}
 		
 		// Career mode only. The streak must reach exactly fields times repeats of the current
 		// level, e.g. 6 fields repeated 3 times needs 18.
-		if(GameMode.getMode() == GameMode.MODE_CAREER && !GameData.achivements[5]){
+		if(GameMode.getMode() == GameMode.MODE_CAREER && !GameData.achivements[(int)ACHIVMENT_TYPE.EveryShotTells]){
 			if(score > 0){
 				EveryShotTellsCount++;
 			}else{
 				EveryShotTellsCount = 0;
 			}
 			if(EveryShotTellsCount == LevelManager.getCurrentLevel().getCountFilds() * LevelManager.getCurrentLevel().getRepeatTimes() ){
-				GameData.achivements[5] = true;
+				GameData.achivements[(int)ACHIVMENT_TYPE.EveryShotTells] = true;
 			}
 		}
 		
-		if(!GameData.achivements[6]){
-			if(GameData.statistics[1] >= 250000){
-				GameData.achivements[6] = true;
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.WayToPro]){
+			if(GameData.statistics[(int)STATISTICS_TYPE.TotalCareerPoints] >= 250000){
+				GameData.achivements[(int)ACHIVMENT_TYPE.WayToPro] = true;
 			}
 		}
 		
-		if(!GameData.achivements[7]){
-			if(GameData.statistics[2] >= 250000){
-				GameData.achivements[7] = true;
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.OnTheJourney]){
+			if(GameData.statistics[(int)STATISTICS_TYPE.TotalTimeAttackPoints] >= 250000){
+				GameData.achivements[(int)ACHIVMENT_TYPE.OnTheJourney] = true;
 			}
 		}
 		
-		if(!GameData.achivements[9]){
-			if(GameData.statistics[2] >= 2500000){
-				GameData.achivements[9] = true;
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.TimeTraveler]){
+			if(GameData.statistics[(int)STATISTICS_TYPE.TotalTimeAttackPoints] >= 2500000){
+				GameData.achivements[(int)ACHIVMENT_TYPE.TimeTraveler] = true;
 			}
 		}
 	}
@@ -97,10 +97,10 @@ public class AchievementsSystem{
 	public static void onCompleteRound(){
 		
 		
-		if(!GameData.achivements[8] && GameMode.getMode() == GameMode.MODE_CHALLENGE){
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.Zathura] && GameMode.getMode() == GameMode.MODE_CHALLENGE){
 			ZathuraCount++;
 			if(ZathuraCount == 100){
-				GameData.achivements[8] = true;
+				GameData.achivements[(int)ACHIVMENT_TYPE.Zathura] = true;
 			}
 		}
 		
@@ -110,32 +110,32 @@ public class AchievementsSystem{
 		for(int i = 0; i < levels.Length; i++){
 			if(levels[i].getTotalScore(1) < 700000){
 				break;
-			}else if(i == levels.Length - 1 && !GameData.achivements[10]){
-				GameData.achivements[10] = true;
+			}else if(i == levels.Length - 1 && !GameData.achivements[(int)ACHIVMENT_TYPE.BeingLegend]){
+				GameData.achivements[(int)ACHIVMENT_TYPE.BeingLegend] = true;
 			}
 		}
 		
 		for(int i = 0; i < levels.Length; i++){
 			if(levels[i].getTotalScore(1) < 1000000){
 				break;
-			}else if(i == levels.Length - 1 && !GameData.achivements[11]){
-				GameData.achivements[11] = true;
+			}else if(i == levels.Length - 1 && !GameData.achivements[(int)ACHIVMENT_TYPE.HeyBigHero]){
+				GameData.achivements[(int)ACHIVMENT_TYPE.HeyBigHero] = true;
 			}
 		}
 	}
 	
 	public static void onTimeInAir(float time){
-		if(!GameData.achivements[13]){
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.HydrogenBalloon]){
 			if(StatisticsSystem.TimeSpentInAir >= 3600.0f){
-				GameData.achivements[13] = true;
+				GameData.achivements[(int)ACHIVMENT_TYPE.HydrogenBalloon] = true;
 			}
 		}
 	}
 	
 	public static void onBullEye(bool yes){
-		if(!GameData.achivements[16]){
-			if(GameData.statistics[4] >= 100){
-				GameData.achivements[16] = true;
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.DigInToTheCore]){
+			if(GameData.statistics[(int)STATISTICS_TYPE.BulleyeShots] >= 100){
+				GameData.achivements[(int)ACHIVMENT_TYPE.DigInToTheCore] = true;
 			}
 		}
 	}
@@ -147,7 +147,7 @@ public class AchievementsSystem{
 	/// Five true results in a row unlock index 3; a false restarts the count.
 	/// </summary>
 	public static void onHoldInOne(bool yes){
-		if(!GameData.achivements[3]){
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.FiveSerial]){
 			if(yes){
 				FiveSerialCount++;
 			}else{
@@ -155,13 +155,13 @@ public class AchievementsSystem{
 			}
 			
 			if(FiveSerialCount == 5){
-				GameData.achivements[3] = true;
+				GameData.achivements[(int)ACHIVMENT_TYPE.FiveSerial] = true;
 			}
 		}
 		
-		if(!GameData.achivements[15]){
-			if(GameData.statistics[3] >= 100){
-				GameData.achivements[15] = true;
+		if(!GameData.achivements[(int)ACHIVMENT_TYPE.HomeRabbitHome]){
+			if(GameData.statistics[(int)STATISTICS_TYPE.HoleinOnes] >= 100){
+				GameData.achivements[(int)ACHIVMENT_TYPE.HomeRabbitHome] = true;
 			}
 		}
 	}
